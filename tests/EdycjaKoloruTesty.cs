@@ -31,15 +31,23 @@ namespace Kolory.Tests
         }
 
         [Fact]
-        public void ResetujZerujeKanałyIJestNiedostępnyDlaCzarnego()
+        public void ResetujZerujeKanałyIZgłaszaZmianęDostępności()
         {
             EdycjaKoloru edycja = new EdycjaKoloru() { R = 0, G = 0, B = 7 };
+            int zmiany = 0;
+            edycja.Resetuj.CanExecuteChanged += (sender, e) => zmiany++;
             Assert.True(edycja.Resetuj.CanExecute(null));
 
             edycja.Resetuj.Execute(null);
 
             Assert.Equal((0, 0, 0), (edycja.R, edycja.G, edycja.B));
+            Assert.Equal(1, zmiany);
             Assert.False(edycja.Resetuj.CanExecute(null));
+
+            edycja.R = 3;
+
+            Assert.Equal(2, zmiany);
+            Assert.True(edycja.Resetuj.CanExecute(null));
         }
     }
 }

@@ -132,8 +132,8 @@ namespace Kolory.ModelWidoku
         public event PropertyChangedEventHandler PropertyChanged;
 
         /// <summary>
-        /// Raises one event per name, in the order given. It does nothing when there are no
-        /// subscribers.
+        /// Raises one event per name, in the order given, where PropertyChanged has subscribers. Every
+        /// call is a change of colour, so it then raises Resetuj's CanExecuteChanged as well.
         /// </summary>
         private void onPropertyChanged(params string[] nazwyWłasności)
         {
@@ -144,6 +144,7 @@ namespace Kolory.ModelWidoku
                     PropertyChanged(this, new PropertyChangedEventArgs(nazwa));
                 }
             }
+            (resetuj as RelayCommand)?.OnCanExecuteChanged();
         }
 
         #endregion

@@ -22,6 +22,8 @@ namespace Kolory.ModelWidoku
 
         public event EventHandler CanExecuteChanged;
 
+        public void OnCanExecuteChanged() => CanExecuteChanged?.Invoke(this, EventArgs.Empty);
+
         /// <summary>
         /// With no predicate this always returns true, whatever the parameter.
         /// </summary>
